@@ -1,7 +1,6 @@
 using System.Linq;
 using Volo.Abp.Domain.Repositories;
 using Volo.Abp.EntityFrameworkCore;
-using Volo.Abp.Linq;
 using Zalvotia.Ics.EquipmentManagement.EntityFrameworkCore;
 using Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentCategorys;
 using Microsoft.EntityFrameworkCore;

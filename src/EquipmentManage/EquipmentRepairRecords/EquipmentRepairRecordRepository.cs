@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Volo.Abp.Domain.Repositories;
 using Volo.Abp.Domain.Repositories.EntityFrameworkCore;
 using Volo.Abp.EntityFrameworkCore;
-using Volo.Abp.Linq;
 using Zalvotia.Ics.EquipmentManagement.EntityFrameworkCore;
 using Zalvotia.Ics.EquipmentManagement.EquipmentManage.EquipmentRepairRecords;
 using Microsoft.EntityFrameworkCore;
