@@ -14,8 +14,9 @@ using Zalvotia.Ics.EquipmentManagement.EquipmentManage.EquipmentInOutRecords;
 namespace Zalvotia.Ics.EquipmentManagement.EntityFrameworkCore;
 
 /// <summary>
-/// Table mappings for every equipment-management entity. Each table name is DbTablePrefix plus a
-/// plural name, for example prefix "Eq" gives "EqEquipmentInfos".
+/// Table mappings for every equipment-management entity. Each table name is the options' TablePrefix
+/// (DbTablePrefix unless optionsAction sets another) plus a plural name, for example prefix "Eq" gives
+/// "EqEquipmentInfos".
 /// </summary>
 public static class EquipmentManagementDbContextModelCreatingExtensions
 {
@@ -39,44 +40,44 @@ public static class EquipmentManagementDbContextModelCreatingExtensions
         // migration.
         builder.Entity<EquipmentCategory>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentCategories", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentCategories", options.Schema);
             // ConfigureByConvention must run on every entity, or ABP base properties such as audit
             // fields go unmapped.
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentSource>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentSources", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentSources", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentUsePart>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentUseParts", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentUseParts", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentName>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentNames", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentNames", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentInfo>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentInfos", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentInfos", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentRepairRecord>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentRepairRecords", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentRepairRecords", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentTestRecord>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentTestRecords", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentTestRecords", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
         builder.Entity<EquipmentInOutRecord>(b =>
         {
-            b.ToTable(EquipmentManagementDbProperties.DbTablePrefix + "EquipmentInOutRecords", EquipmentManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EquipmentInOutRecords", options.Schema);
             b.ConfigureByConvention(); //auto configure for the base class props
         });
     }
